@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.Common;
 namespace WPT_NotificationComponent
 {
-    class DBComponent
+    public class DBComponent
     {
         public DataSet GetAlarmDataForNotification()
         {

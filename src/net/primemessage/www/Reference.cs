@@ -39,4 +39,85 @@ namespace WPT_NotificationComponent.net.primemessage.www {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
     public delegate void sendMessageAsTemplateCompletedEventHandler(object sender, sendMessageAsTemplateCompletedEventArgs e);
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class scheduleMessageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal scheduleMessageCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class scheduleMessageAsTemplateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal scheduleMessageAsTemplateCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class cancelScheduledTaskCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal cancelScheduledTaskCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class sendEmailCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal sendEmailCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class sendSMSCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal sendSMSCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class sendWAPPushMessageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal sendWAPPushMessageCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class sendMessageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal sendMessageCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class sendMessageListCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal sendMessageListCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.1433")]
+    public partial class sendMessageAsTemplateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        internal sendMessageAsTemplateCompletedEventArgs(System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+        }
+    }
 }

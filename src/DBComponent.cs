@@ -59,10 +59,8 @@ namespace WPT_NotificationComponent
         {
             Database dbCondition = DatabaseFactory.CreateDatabase();
             DbCommand dbcCondition = dbCondition.GetStoredProcCommand("usp_UpdateBwdChannelAckStatus");
-            // Int32 arguments are sent as Int16. A value outside -32768..32767 fails conversion
-            // when the command runs, so larger IDs raise an error instead of updating a row.
-            dbCondition.AddInParameter(dbcCondition, "@BwdChannelDataID", DbType.Int16, BwdChannelDataID);
-            dbCondition.AddInParameter(dbcCondition, "@RawDataID", DbType.Int16, RawDataID);
+            dbCondition.AddInParameter(dbcCondition, "@BwdChannelDataID", DbType.Int32, BwdChannelDataID);
+            dbCondition.AddInParameter(dbcCondition, "@RawDataID", DbType.Int32, RawDataID);
           
             return executeNonQuery(dbCondition, dbcCondition);
         }
@@ -77,8 +75,8 @@ namespace WPT_NotificationComponent
             
             DbCommand dbcCondition = dbCondition.GetStoredProcCommand("[usp_InsertFwdChannelData]");
             // Most int fields of FwdChannelData go out as Int16, so each one must stay within
-            // -32768..32767. Only the originator NodeID is sent as Int32.
-            dbCondition.AddInParameter(dbcCondition, "@RawDataID", DbType.Int16, objFwdChannelData.RawDataID);
+            // -32768..32767. Only the RawDataID and the originator NodeID are sent as Int32.
+            dbCondition.AddInParameter(dbcCondition, "@RawDataID", DbType.Int32, objFwdChannelData.RawDataID);
             dbCondition.AddInParameter(dbcCondition, "@NetworkId", DbType.Int16, objFwdChannelData.NetworkID);
             dbCondition.AddInParameter(dbcCondition, "@HopCount", DbType.Int16, objFwdChannelData.HopCount);
             dbCondition.AddInParameter(dbcCondition, "@MessageType", DbType.Int16, objFwdChannelData.MsgType);

@@ -12,9 +12,7 @@ namespace WPT_NotificationComponent
             // connection or command is shared between calls.
             Database dbCondition = DatabaseFactory.CreateDatabase();
             DbCommand dbcCondition = dbCondition.GetStoredProcCommand("[usp_GetAlarmDataForNotification]");
-            DataSet ds = null;
-            ds = dbCondition.ExecuteDataSet(dbcCondition);
-            return ds;
+            return dbCondition.ExecuteDataSet(dbcCondition);
         }
 
         public DataTable GetNotificationInfo(int NodeID, int AlarmTypeID)
@@ -23,8 +21,7 @@ namespace WPT_NotificationComponent
             DbCommand dbcCondition = dbCondition.GetStoredProcCommand("[usp_GetNotificationInfo]");
             dbCondition.AddInParameter(dbcCondition, "@p_AlarmTypeID", DbType.Int32, AlarmTypeID);
             dbCondition.AddInParameter(dbcCondition, "@p_NodeID", DbType.Int32, NodeID);
-            DataSet ds = null;
-            ds = dbCondition.ExecuteDataSet(dbcCondition);
+            DataSet ds = dbCondition.ExecuteDataSet(dbcCondition);
             // Only the first result table is returned. If the procedure produces no result set,
             // the table lookup throws.
             return ds.Tables[0];
@@ -46,10 +43,8 @@ namespace WPT_NotificationComponent
             // as literal SQL.
             String SQLStoredProcedure = "SELECT * FROM WPT_FwdChannelRawData WHERE StatusID=2100";
             DbCommand dbcCondition = dbCondition.GetSqlStringCommand(SQLStoredProcedure);
-            DataSet ds = null;
 
-            ds = dbCondition.ExecuteDataSet(dbcCondition);
-            return ds;
+            return dbCondition.ExecuteDataSet(dbcCondition);
            
         }
         

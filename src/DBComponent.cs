@@ -41,8 +41,8 @@ namespace WPT_NotificationComponent
             Database dbCondition = DatabaseFactory.CreateDatabase();
             // Only raw rows with this status are fetched. The query has no parameters and is sent
             // as literal SQL.
-            String SQLStoredProcedure = "SELECT * FROM WPT_FwdChannelRawData WHERE StatusID=2100";
-            DbCommand dbcCondition = dbCondition.GetSqlStringCommand(SQLStoredProcedure);
+            String SQLQuery = "SELECT * FROM WPT_FwdChannelRawData WHERE StatusID=2100";
+            DbCommand dbcCondition = dbCondition.GetSqlStringCommand(SQLQuery);
 
             return dbCondition.ExecuteDataSet(dbcCondition);
            
